@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class BallScript : MonoBehaviour
+{
+    public static bool IsDead;
+}
