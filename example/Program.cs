@@ -20,7 +20,7 @@ public static class Program
     static void Main()
     {
         new GameObject("Preload").AddComponent<Preload>();
-        MonoBehaviour.Frame(0);
+        MonoBehaviour.Frame(0.5f);
         Console.WriteLine($"Scene {SceneManager.GetActiveScene().buildIndex} is loaded");
         Collider ball = GameScene();
         for (int lap = 0; lap < 4; lap++)

@@ -9,12 +9,12 @@ public class Preload : MonoBehaviour
     void Start()
     {
         StartCoroutine("Wait");
-        // Loads the next scene in build order, so this scene must not be the last one.
-        SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 1);
     }
 
     IEnumerator Wait()
     {
         yield return new WaitForSeconds(0.5f);
+        // Loads the next scene in build order, so this scene must not be the last one.
+        SceneManager.LoadScene(SceneManager.GetActiveScene().buildIndex + 1);
     }
 }

@@ -9,7 +9,7 @@ public class Tests
     {
         SceneManager.LoadScene(0);
         new GameObject("Preload").AddComponent<Preload>();
-        MonoBehaviour.Frame(0);
+        MonoBehaviour.Frame(0.5f);
         Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
     }
     [Fact]
